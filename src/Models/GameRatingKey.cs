@@ -45,12 +45,12 @@ namespace Sellerix.Redis.Rating.Base.Models
             var splittedKey = key.Split(':');
 
             GameId = int.Parse(splittedKey[3]);
+            GameValueId = int.Parse(splittedKey[4]);
 
-            // A key with fewer than seven parts is treated as all-time, leaving value id and
-            // period number zero, which drops any value id present in the key.
+            // A key with fewer than seven parts is treated as all-time, leaving the period
+            // number zero.
             if (splittedKey.Length >= 7)
             {
-                GameValueId  = int.Parse(splittedKey[4]);
                 // Period is parsed as its byte value, matching how PeriodStr writes it.
                 Period       = (RatingPeriod) byte.Parse(splittedKey[5]);
                 PeriodNumber = int.Parse(splittedKey[6]);
